@@ -169,9 +169,8 @@ namespace ImageGear.Recognition.Forms
 		/// <param name="annotationPage">Annotation page or null to create a new one.</param>
 		public void CreateRecGUIPage(ImGearRecPage recognitionPage, ImGearARTPage annotationPage)
 		{
-			// The check passes whenever the engine exists; the constructor always sets both
-			// fields, so it cannot fail after construction.
-			if ((m_rec == null) && (m_artGUI == null))
+			// At least one of the two pages must be given.
+			if ((recognitionPage == null) && (annotationPage == null))
 			{
 				ImGearException.ThrowError(ImGearErrorCodes.IG_ERROR_BADARGS, "recPage and artPage cannot both be null.");
 			}

@@ -90,7 +90,7 @@ namespace ImageGear.Recognition.Forms
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		private int m_nCustBtnId = -1;
-        private ImageGear.Recognition.ImGearRecZoneGUIMatchingFlags m_matchFlags = ImGearRecZoneGUIMatchingFlags.FILLINGMETHOD;
+        private ImageGear.Recognition.Forms.ImGearRecZoneGUIMatchingFlags m_matchFlags = ImGearRecZoneGUIMatchingFlags.FILLINGMETHOD;
 		#endregion
 		
 		#region class construct
@@ -99,11 +99,11 @@ namespace ImageGear.Recognition.Forms
 		/// The mode decides which tabs stay and what OK commits. Any mode other than zone modify,
 		/// button create or button modify throws.
 		/// </summary>
-		public ImGearRecZoneGUIProperties(ImageGear.Recognition.ImGearRecZoneGUI Par, 
+		public ImGearRecZoneGUIProperties(ImageGear.Recognition.Forms.ImGearRecZoneGUI Par, 
 								ImGearRecZone zn, 
 								ImageGear.Core.ImGearRasterPage pg, 
-								ImageGear.Recognition.ImGearRecZoneGUIPropertyPageMode md,
-                                ImageGear.Recognition.ImGearRecZoneGUIType ztBtn,
+								ImageGear.Recognition.Forms.ImGearRecZoneGUIPropertyPageMode md,
+                                ImageGear.Recognition.Forms.ImGearRecZoneGUIType ztBtn,
 								int nCustID) 
         {
 			//
@@ -232,7 +232,7 @@ namespace ImageGear.Recognition.Forms
 		private void RecGUIZoneProperties_Load(object sender, System.EventArgs e)
 		{
 			// No Mode, No World, no Good
-			if (ImGearRecZoneGUIPropertyPageMode.NO_MODE == m_propShtMode) 
+			if (ImGearRecZoneGUIPropertyPageMode.UNDEFINED == m_propShtMode) 
 			{
                 ImGearException.ThrowError(ImGearErrorCodes.INVALID_INPUT_PARAMETER, "Property Sheet Mode Invalid");
 			} 
@@ -337,7 +337,7 @@ namespace ImageGear.Recognition.Forms
 
 		#region private properties
 
-		public ImageGear.Recognition.ImGearRecZoneGUIPropertyPageMode GetPropSheetMode() 
+		public ImageGear.Recognition.Forms.ImGearRecZoneGUIPropertyPageMode GetPropSheetMode() 
 		{
 			return m_propShtMode;
 		}
@@ -1575,9 +1575,9 @@ namespace ImageGear.Recognition.Forms
 		private bool m_bLayOutChanged;
 		private ImageGear.Core.ImGearRasterPage m_RasPage;
 		private bool m_bTbInit;
-		private ImageGear.Recognition.ImGearRecZoneGUIPropertyPageMode m_propShtMode;
-		private ImageGear.Recognition.ImGearRecZoneGUICustomBtnParam m_cusBtnParam;
-		private ImageGear.Recognition.ImGearRecZoneGUIType m_ztBtn;
+		private ImageGear.Recognition.Forms.ImGearRecZoneGUIPropertyPageMode m_propShtMode;
+		private ImageGear.Recognition.Forms.ImGearRecZoneGUICustomBtnParam m_cusBtnParam;
+		private ImageGear.Recognition.Forms.ImGearRecZoneGUIType m_ztBtn;
         private Label lblUnLicRecMod;
 		private Label lblUnlicFlMeth;
 		#endregion
@@ -1585,7 +1585,7 @@ namespace ImageGear.Recognition.Forms
 		/// <summary>
 		/// This is null in ZONE_MODIFY mode, where no button parameters are created.
 		/// </summary>
-		public ImageGear.Recognition.ImGearRecZoneGUICustomBtnParam CustomButton {
+		public ImageGear.Recognition.Forms.ImGearRecZoneGUICustomBtnParam CustomButton {
 			get 
 			{
 				return m_cusBtnParam;

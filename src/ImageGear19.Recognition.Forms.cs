@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using ImageGear.Core;
 using ImageGear.Recognition;
-using ImageGear.Art;
+using ImageGear.ART;
 using ImageGear.Windows.Forms;
-using ImageGear.Windows.Forms.Automation;
-using ImageGear.Art.Forms;
-using ImageGear.Art.Forms.Automation;
+using ImageGear.ART.Forms;
 
 
 namespace ImageGear.Recognition.Forms
