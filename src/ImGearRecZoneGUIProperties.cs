@@ -1300,7 +1300,8 @@ namespace ImageGear.Recognition.Forms
 
 		private void InitTabMatchFlags() 
 		{
-			// The checkboxes reflect m_matchFlags, which starts as FILLINGMETHOD only.
+			// The checkboxes start from the match flags of the button being edited.
+			m_matchFlags = m_cusBtnParam.MatchFlags;
 			cbMtchChckFlgs.Checked = ((m_matchFlags & ImGearRecZoneGUIMatchingFlags.CHECKINGFLAGS) !=0);
 			cbMtchFillMeth.Checked = ((m_matchFlags & ImGearRecZoneGUIMatchingFlags.FILLINGMETHOD) !=0);
 			cbMtchRecMod.Checked   = ((m_matchFlags & ImGearRecZoneGUIMatchingFlags.RECMODULE) !=0);

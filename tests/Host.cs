@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
 using ImageGear.ART;
@@ -108,6 +109,59 @@ namespace Tests
 		public static Button ToolButton(string name)
 		{
 			return (Button)ToolBar.Controls[name];
+		}
+
+		/// <summary>
+		/// Does what a right click on the zone at x,y and then a click on the context menu item
+		/// with this handler do; Mono's context menu blocks a test, so it is left out.
+		/// </summary>
+		public void ContextMenuItem(int x, int y, string handler)
+		{
+			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			Assert.True((bool)typeof(ImGearRecZoneGUI).GetMethod("MarkAndZoneHit", flags).Invoke(Gui, new object[] { x, y, true }));
+			typeof(ImGearRecZoneGUI).GetMethod(handler, flags).Invoke(Gui, new object[] { null, EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Calls open, which shows a modal dialog, and acts on that dialog from a timer as a user
+		/// would; what act throws is thrown here once the dialog has closed.
+		/// </summary>
+		public static void DriveDialog(Action open, Action<Form> act)
+		{
+			Exception error = null;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f.Modal && f.Visible)
+					{
+						t.Stop();
+						try { act(f); }
+						catch (Exception ex) { error = ex; f.Close(); }
+						return;
+					}
+				}
+			};
+			t.Start();
+			try { open(); }
+			finally { t.Dispose(); }
+			if (error != null)
+				throw new Exception("In the dialog: " + error.Message, error);
+		}
+
+		public static T Find<T>(Form f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>
+		/// Brings a tab of the property sheet to the front.
+		/// </summary>
+		public static void Tab(Form f, string name)
+		{
+			Find<TabControl>(f, "tabCtl1").SelectedTab = Find<TabPage>(f, name);
 		}
 
 		public void Dispose()
