@@ -111,14 +111,12 @@ namespace ImageGear.ART
 	public class ImGearARTGroup
 	{
 		private string m_name;
-		private string m_description;
 		private ArrayList m_marks = new ArrayList();
 		internal ArrayList m_owner;
 
 		public ImGearARTGroup(string name, string description)
 		{
 			m_name = name;
-			m_description = description;
 		}
 
 		public string Name { get { return m_name; } }

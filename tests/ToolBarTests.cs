@@ -49,6 +49,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void J20_DisposeReleasesToolBar()
+		{
+			using (Host h = new Host())
+			{
+				h.Gui.ShowToolBar();
+				h.Gui.HideToolBar();
+				Assert.Equal(ImGearRecZoneGUIType.NULL, h.Gui.SelectedButton);
+				h.Gui.ShowToolBar();
+				h.Gui.Dispose();
+				Assert.Null(Host.ToolBar);
+			}
+		}
+
+		[Fact]
 		public void J5_J19_LicenceEnablesButtonsAndCustomButtonDrawsItsZone()
 		{
 			using (Host h = new Host())
