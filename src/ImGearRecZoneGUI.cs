@@ -35,6 +35,7 @@ namespace ImageGear.Recognition.Forms
 
 		private IGRecToolBar			m_toolBar;
 		private ImGearRecZoneGUIProperties m_RecProps;
+		private ContextMenu				m_contextMenu = null;
 		
 		private ImGearRectangle			m_rectImageBounds = null;
 		private ImGearRecZoneGUIEditMode	m_EditMode = ImGearRecZoneGUIEditMode.VIEW;
@@ -99,6 +100,8 @@ namespace ImageGear.Recognition.Forms
 					m_toolBar.Dispose();
 				if (m_RecProps != null)
 					m_RecProps.Dispose();
+				if (m_contextMenu != null)
+					m_contextMenu.Dispose();
 				m_Disposed = true;
 			}
 		}
@@ -1201,8 +1204,8 @@ namespace ImageGear.Recognition.Forms
 		/// </summary>
 		private bool EditZoneLoc(ImGearARTMark m)
 		{
-			// This clamps the mark's bounds in place, which matters for the comparison below.
-			ImGearRectangle znRect = ValidateCorrectZoneBounds(m.Bounds);			
+			// A copy of the mark's bounds is clamped, so the comparison below sees a correction.
+			ImGearRectangle znRect = ValidateCorrectZoneBounds(new ImGearRectangle(m.Bounds));			
 			((ImGearRecZone)m.UserData).Rect.CopyFrom(znRect);
 
 			// Coordinates were corrected, mark has bad coordinates.
@@ -1271,7 +1274,12 @@ namespace ImageGear.Recognition.Forms
 		/// </summary>
 		private void ShowContext(int x, int y)
 		{
+			// The previous menu is released here rather than after Show, as its item's click may
+			// arrive after Show returns.
+			if (m_contextMenu != null)
+				m_contextMenu.Dispose();
 			ContextMenu contextMenu = new ContextMenu();
+			m_contextMenu = contextMenu;
 			contextMenu.MenuItems.Add("&Edit Zone...", new EventHandler(this.ZoneEdit_Click));
 			contextMenu.MenuItems.Add("-");
 			contextMenu.MenuItems.Add("&Delete", new EventHandler(this.ZoneDelete_Click));
@@ -1392,10 +1400,8 @@ namespace ImageGear.Recognition.Forms
 				return;
 			}
 			
-			// Mark is removed from the page inside CreateZoneFromMark, so it is no longer the mark
-			// shown for the zone.
+			// CreateZoneFromMark swaps Mark for the zone's own mark and selects that one.
 			CreateZoneFromMark((ImGearARTRectangle)Mark);
-			m_artGUI.Page.MarkSelect(Mark, true);
 		}
 
 		/// <summary>

@@ -118,8 +118,11 @@ namespace ImageGear.Recognition.Forms
 			m_propShtMode = md;
 			m_RecZone = zn;
 			// This is a working copy of the zone rectangle. The text boxes and preview read it,
-			// and the zone itself changes only in ApplyUpdates.
-			m_rLayoutSave.CopyFrom(m_RecZone.Rect);
+			// and the zone itself changes only in ApplyUpdates. Button create may be given no zone.
+			if (null != m_RecZone)
+			{
+				m_rLayoutSave.CopyFrom(m_RecZone.Rect);
+			}
 			if (ImGearRecZoneGUIPropertyPageMode.ZONE_MODIFY  == m_propShtMode) 
             {
 				ZoneModifySetUp();
@@ -1563,6 +1566,7 @@ namespace ImageGear.Recognition.Forms
 			{
 				btnSelBtnClr.BackColor = dlg.Color;
 			}
+			dlg.Dispose();
 		}
 		#endregion
 

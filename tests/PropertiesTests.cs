@@ -146,6 +146,11 @@ namespace Tests
 				Assert.Equal(-1, cancel);
 				Assert.Equal(1, h.Gui.CustomToolBar.CustomButtons.Count());
 				Assert.Equal("Mine", h.Gui.CustomToolBar.CustomButtons[0].Text);
+
+				// Button create given no zone makes the button's model zone itself.
+				using (ImGearRecZoneGUIProperties props = new ImGearRecZoneGUIProperties(h.Gui, null, h.Page,
+					ImGearRecZoneGUIPropertyPageMode.BUTTON_CREATE, ImGearRecZoneGUIType.CUSTOM, -1))
+					Assert.NotNull(props.CustomButton.ZnModel);
 			}
 		}
 
