@@ -43,7 +43,7 @@ namespace ImageGear.Recognition.Forms
 		private ImGearRecZoneGUIType	m_SelectedBtn = ImGearRecZoneGUIType.SELECT;
 		private ImGearRecZoneGUICustomToolBar m_custTB = null;
 		private int						m_nCustButtonId = -1;		// CustomButtonIndex
-		private ImGearRecZoneGUICustomBtnParam m_currCustonBtn = null;
+		private ImGearRecZoneGUICustomBtnParam m_currCustomBtn = null;
 
 		internal ImGearRGBQuad			m_rgbOCR			= new ImGearRGBQuad(247, 132, 132);
 		internal ImGearRGBQuad			m_rgbNoRec			= new ImGearRGBQuad(152, 179, 205);
@@ -343,12 +343,12 @@ namespace ImageGear.Recognition.Forms
 			// Nothing is written when the toolbar has never been customised.
 			if (m_custTB == null) return;
 
-			XmlSerializer ctbField = new XmlSerializer(typeof(ImGearRecZoneGUICustomToolBar));
+			XmlSerializer ctbSerializer = new XmlSerializer(typeof(ImGearRecZoneGUICustomToolBar));
 			using (FileStream fs = new FileStream(path, FileMode.Create))
 			{
 				// update version in exstising dataement
 				m_custTB.SaveByIGVersion = ImGearVersion.VersionString;
-				ctbField.Serialize(fs,m_custTB);
+				ctbSerializer.Serialize(fs,m_custTB);
 			}
 		}
 
@@ -361,7 +361,7 @@ namespace ImageGear.Recognition.Forms
 			// A missing file leaves the current custom toolbar unchanged.
 			if (!File.Exists(path)) return;
 
-			XmlSerializer ctbField = new XmlSerializer(typeof(ImGearRecZoneGUICustomToolBar));
+			XmlSerializer ctbSerializer = new XmlSerializer(typeof(ImGearRecZoneGUICustomToolBar));
 			using (FileStream fs = new FileStream(path, FileMode.Open))
 			{
 				XmlReaderSettings settings = new XmlReaderSettings();
@@ -371,7 +371,7 @@ namespace ImageGear.Recognition.Forms
 				settings.XmlResolver = null;
 				using (XmlReader reader = XmlReader.Create(fs, settings))
 				{
-					m_custTB = (ImGearRecZoneGUICustomToolBar)ctbField.Deserialize(reader);
+					m_custTB = (ImGearRecZoneGUICustomToolBar)ctbSerializer.Deserialize(reader);
 				}
 			}
 		}
@@ -613,7 +613,7 @@ namespace ImageGear.Recognition.Forms
 			}
 
 			// Reset custom button defaults
-			m_currCustonBtn = null;
+			m_currCustomBtn = null;
 			// Setting the property rather than the field also drops a CUSTOM selection back to
 			// SELECT when no custom button remains valid.
 			CustomButtonIndex	= -1;
@@ -632,13 +632,13 @@ namespace ImageGear.Recognition.Forms
 				zone.Rect.CopyFrom(m.Bounds);
 
 				m.UserData = zone;	// Tie this zone rectangle to the zone object
-				// DetClrFromExistingZone sets m_currCustonBtn as a side effect when the zone
+				// DetClrFromExistingZone sets m_currCustomBtn as a side effect when the zone
 				// matches a custom or customized button, so the opacity here follows that match.
 				// It is cleared after each zone so the next zone does not inherit it.
-				m.Opacity  = (null == m_currCustonBtn) ? m_nOpacity : m_currCustonBtn.Opacity;
+				m.Opacity  = (null == m_currCustomBtn) ? m_nOpacity : m_currCustomBtn.Opacity;
 				m_artGUI.Page.AddMark(m, ImGearARTCoordinatesType.COORDINATES_PAGE, m_strArtGroupName);
 
-				m_currCustonBtn = null;
+				m_currCustomBtn = null;
 			}
 			// Zone marks are kept behind all other annotation groups so ordinary annotations
 			// remain visible and clickable over them.
@@ -657,20 +657,20 @@ namespace ImageGear.Recognition.Forms
 			// because the indexer is used without a bounds check.
 			if (m_custTB != null && ImGearRecZoneGUIType.CUSTOM == m_SelectedBtn)
 			{
-				m_currCustonBtn = m_custTB.CustomButtons[CustomButtonIndex];
+				m_currCustomBtn = m_custTB.CustomButtons[CustomButtonIndex];
 			}
 			else if (m_custTB != null && m_custTB.ButtonIsCustomized(m_SelectedBtn))
 			{
-				m_currCustonBtn = m_custTB.GetCustomizedButtonParam(m_SelectedBtn);
+				m_currCustomBtn = m_custTB.GetCustomizedButtonParam(m_SelectedBtn);
 			}
 			else
 			{
-				m_currCustonBtn	= null;
+				m_currCustomBtn	= null;
 				CustomButtonIndex = -1;
 			}
 
-			ImGearARTRectangle mk = new ImGearARTRectangle(ValidateCorrectZoneBounds(m.Bounds), (null == m_currCustonBtn) ? CreateStdZoneColor(m_SelectedBtn) : m_currCustonBtn.BackColor);
-			mk.Opacity  = (null == m_currCustonBtn) ? m_nOpacity : m_currCustonBtn.Opacity;
+			ImGearARTRectangle mk = new ImGearARTRectangle(ValidateCorrectZoneBounds(m.Bounds), (null == m_currCustomBtn) ? CreateStdZoneColor(m_SelectedBtn) : m_currCustomBtn.BackColor);
+			mk.Opacity  = (null == m_currCustomBtn) ? m_nOpacity : m_currCustomBtn.Opacity;
  
 			// Keep zone updated with modified (correct) bounds.
 			m_workingZone.Rect.CopyFrom(mk.Bounds);
@@ -1154,26 +1154,26 @@ namespace ImageGear.Recognition.Forms
 			// Does this match a customizable toolbar button
 			if (m_custTB != null)
 			{
-				m_currCustonBtn = FindMatchCustom(zn);
-				if (null != m_currCustonBtn)
+				m_currCustomBtn = FindMatchCustom(zn);
+				if (null != m_currCustomBtn)
 				{
-					zcolor = m_currCustonBtn.BackColor;
+					zcolor = m_currCustomBtn.BackColor;
 				}
 				else
 				{
-					m_currCustonBtn = null;
+					m_currCustomBtn = null;
 				}
-				if (null == m_currCustonBtn)
+				if (null == m_currCustomBtn)
 				{
 					// check in customized buttons
-					m_currCustonBtn = FindMatchCustomized(zn);					
-					if (null != m_currCustonBtn)
+					m_currCustomBtn = FindMatchCustomized(zn);					
+					if (null != m_currCustomBtn)
 					{
-						zcolor = m_currCustonBtn.BackColor;
+						zcolor = m_currCustomBtn.BackColor;
 					}
 					else
 					{
-						m_currCustonBtn = null;
+						m_currCustomBtn = null;
 					}
 				} 
 			}
@@ -1181,7 +1181,7 @@ namespace ImageGear.Recognition.Forms
 			// Zones that match no button are coloured by filling method, but only while the
 			// matching standard button is not hidden. Otherwise they stay grey like unlicensed
 			// zones.
-			if (null == m_currCustonBtn)
+			if (null == m_currCustomBtn)
 			{
 				// Does not match a CTB button use the default colors and toolbar
 				switch(zn.FillingMethod)
@@ -1436,13 +1436,13 @@ namespace ImageGear.Recognition.Forms
 		internal void UpdateSelectedZoneMark()
 		{
 			ImGearARTRectangle m = new ImGearARTRectangle(m_selZone.Rect, DetClrFromExistingZone(m_selZone));
-			m.Opacity		= (null == m_currCustonBtn) ? m_nOpacity : m_currCustonBtn.Opacity;
+			m.Opacity		= (null == m_currCustomBtn) ? m_nOpacity : m_currCustomBtn.Opacity;
 			m.UserData		= m_selZone;
 			m_artGUI.Page.MarkRemove(m_SelMark);
 			m_artGUI.Page.AddMark(m, ImGearARTCoordinatesType.COORDINATES_PAGE, m_strArtGroupName);
 			m_artGUI.Page.MarkSelect(m,true);
 			m_ParPageView.Update();
-			m_currCustonBtn = null;
+			m_currCustomBtn = null;
 		}
 
 		#endregion

@@ -550,7 +550,7 @@ namespace ImageGear.Recognition.Forms
 			this.txtLeft.Name = "txtLeft";
 			this.txtLeft.Size = new System.Drawing.Size(40, 20);
 			this.txtLeft.TabIndex = 0;
-			this.txtLeft.TextChanged += new System.EventHandler(this.LayOutTxtChaged);
+			this.txtLeft.TextChanged += new System.EventHandler(this.LayOutTxtChanged);
 			// 
 			// txtTop
 			// 
@@ -558,7 +558,7 @@ namespace ImageGear.Recognition.Forms
 			this.txtTop.Name = "txtTop";
 			this.txtTop.Size = new System.Drawing.Size(40, 20);
 			this.txtTop.TabIndex = 2;
-			this.txtTop.TextChanged += new System.EventHandler(this.LayOutTxtChaged);
+			this.txtTop.TextChanged += new System.EventHandler(this.LayOutTxtChanged);
 			// 
 			// txtRight
 			// 
@@ -566,7 +566,7 @@ namespace ImageGear.Recognition.Forms
 			this.txtRight.Name = "txtRight";
 			this.txtRight.Size = new System.Drawing.Size(40, 20);
 			this.txtRight.TabIndex = 1;
-			this.txtRight.TextChanged += new System.EventHandler(this.LayOutTxtChaged);
+			this.txtRight.TextChanged += new System.EventHandler(this.LayOutTxtChanged);
 			// 
 			// txtBottom
 			// 
@@ -574,7 +574,7 @@ namespace ImageGear.Recognition.Forms
 			this.txtBottom.Name = "txtBottom";
 			this.txtBottom.Size = new System.Drawing.Size(40, 20);
 			this.txtBottom.TabIndex = 3;
-			this.txtBottom.TextChanged += new System.EventHandler(this.LayOutTxtChaged);
+			this.txtBottom.TextChanged += new System.EventHandler(this.LayOutTxtChanged);
 			// 
 			// tabRecAttr
 			// 
@@ -1171,7 +1171,7 @@ namespace ImageGear.Recognition.Forms
 				m_bTextInit = true;			
 		}
 
-		private void LayOutTxtChaged(object sender, System.EventArgs e)
+		private void LayOutTxtChanged(object sender, System.EventArgs e)
 		{
 			// TextChanged also fires when InitTabLayout fills the boxes. Until that first fill has
 			// finished, those writes are not counted as edits, so the zone rectangle is not
