@@ -346,7 +346,7 @@ namespace ImageGear.Recognition.Forms
 			XmlSerializer ctbSerializer = new XmlSerializer(typeof(ImGearRecZoneGUICustomToolBar));
 			using (FileStream fs = new FileStream(path, FileMode.Create))
 			{
-				// update version in exstising dataement
+				// Update the version in the existing data element.
 				m_custTB.SaveByIGVersion = ImGearVersion.VersionString;
 				ctbSerializer.Serialize(fs,m_custTB);
 			}
@@ -790,8 +790,7 @@ namespace ImageGear.Recognition.Forms
 			{
 				znRect.Bottom=m_rectImageBounds.Bottom;
 			}                
-			ImGearRectangle rc = new ImGearRectangle(znRect);
-			return rc;
+			return new ImGearRectangle(znRect);
 		}
 
 		/// <summary>
@@ -1391,10 +1390,9 @@ namespace ImageGear.Recognition.Forms
 		/// </summary>
 		private void CreateMark(ImGearARTPage Page, ImGearARTMark Mark)
 		{
-			ImGearRectangle artRect = Mark.Bounds;
 			// A click without a drag produces a rectangle of at most 1x1; it is discarded rather
 			// than turned into a zone.
-			if (artRect.Width <= 1 && Mark.Bounds.Height <= 1)
+			if (Mark.Bounds.Width <= 1 && Mark.Bounds.Height <= 1)
 			{
 				m_artGUI.Page.MarkRemove(Mark);
 				return;

@@ -309,8 +309,7 @@ namespace ImageGear.Recognition.Forms
 			// layout box. Button modes never touch the zone rectangle.
 			if (ImGearRecZoneGUIPropertyPageMode.ZONE_MODIFY == m_propShtMode && m_bTextInit && m_bLayOutChanged) 
 			{
-				ImageGear.Core.ImGearRectangle rTmp = CreateRectFromTxt(); 
-				m_RecZone.Rect.CopyFrom(rTmp);
+				m_RecZone.Rect.CopyFrom(CreateRectFromTxt());
                 m_rLayoutSave.CopyFrom(m_RecZone.Rect);
 			}
 			// The combos hold enum names, so Enum.Parse round-trips them. Each combo must have a
@@ -332,7 +331,6 @@ namespace ImageGear.Recognition.Forms
 															btnSelBtnClr.BackColor.B);
 				m_cusBtnParam.MatchFlags = m_matchFlags;
 				m_cusBtnParam.ZnModel = m_RecZone;
-                m_cusBtnParam.MatchFlags = m_matchFlags;
 			}
 			return true;
 		}
@@ -1536,7 +1534,7 @@ namespace ImageGear.Recognition.Forms
 
 		private void btnFilterClrAll_Click(object sender, System.EventArgs e)
 		{
-            m_enumFlt = (ImGearRecFilter)0;
+            m_enumFlt = ImGearRecFilter.DEFAULT;
 			InitTabfilter();
 			InitSelected_Filters();
 		}
